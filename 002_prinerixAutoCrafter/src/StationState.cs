@@ -1,0 +1,45 @@
+namespace prinerix.AutoCrafter;
+
+/// <summary>
+/// The transient half of a station: timing, per-order status, and the values that were last
+/// published. Never persisted, so a restart begins it empty.
+/// </summary>
+internal sealed class StationState
+{
+	// --- host's own, never on the wire ---
+	internal float NextCraft;
+	internal string LastCrafted;
+	internal int Chests;
+	internal int Barrels;
+
+	// --- one slot per order ---
+	internal readonly CraftStatus[] Orders = new CraftStatus[8];
+	/// <summary>
+	/// All per-order arrays share one index, and there are eight slots, one per possible order.
+	/// </summary>
+	internal readonly int[] Stock = new int[8];
+	internal readonly string[] Detail = new string[8];
+	internal readonly bool[] Making = new bool[8];
+
+	// --- host's own, and the publish cache that reads it ---
+	internal bool Remote;
+	internal string Runner;
+
+	/// <summary>When the persisted beat was last seen to advance.</summary>
+	internal float WatchSince = -1f;
+	/// <summary>
+	/// -1 means no beat seen yet, so the first reading always counts as an advance.
+	/// </summary>
+	internal long LastBeat = -1L;
+
+	/// <summary>When this peer first had orders it could do nothing about.</summary>
+	internal float UselessSince = -1f;
+
+	// --- publish cache ---
+	internal float BeatChangedAt;
+	/// <summary>
+	/// Starting far in the past makes the first publish due immediately.
+	/// </summary>
+	internal float LastPublishedAt = -100f;
+	internal string LastPublished;
+}
