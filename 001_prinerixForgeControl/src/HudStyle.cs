@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace prinerix.ForgeControl
+namespace prinerix.AutoCrafter
 {
     internal static class HudStyle
     {

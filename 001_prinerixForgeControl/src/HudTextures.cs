@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace prinerix.ForgeControl
+namespace prinerix.AutoCrafter
 {
     /// <summary>
     /// Base64-encoded image data for the custom HUD textures.

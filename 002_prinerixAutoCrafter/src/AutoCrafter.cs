@@ -9,34 +9,6 @@ using UnityEngine;
 
 namespace prinerix.AutoCrafter
 {
-    // Count crafts until the order has been crafted the target number of times. Stock crafts
-    // while the stock around the station is under the target and, with Cap set, never past it.
-    internal enum OrderMode
-    {
-        /// <summary>
-        /// Count ends once Done reaches Target; Evaluate never stops Limit, so it is Ready whenever
-        /// it is not paused.
-        /// </summary>
-        Count,
-        Stock,
-        /// <summary>
-        /// NextMode cycles through three values, so a fourth mode needs that modulus changed too.
-        /// </summary>
-        Limit
-    }
-
-    /// <summary>
-    /// Why an order may or may not craft now; only Ready lets it craft.
-    /// </summary>
-    internal enum OrderVerdict
-    {
-        Ready,
-        CountComplete,
-        StockReached,
-        CapReached,
-        Paused
-    }
-
     // One crafting order: a recipe, the mode, the target, and the progress made towards it.
     internal sealed class Order
     {
@@ -205,7 +177,7 @@ namespace prinerix.AutoCrafter
             return new Order
             {
                 Recipe = recipe,
-                Mode = mode >= (int)OrderMode.Count && mode <= (int)OrderMode.Limit ? (OrderMode)mode : OrderMode.Count,
+                Mode = mode >= (int)OrderMode.Count && mode <= (int)OrderMode.Endless ? (OrderMode)mode : OrderMode.Count,
                 Target = OrderRules.ClampTarget(targetValue),
                 CountEnd = fields[3] != "0",
                 Done = Math.Max(0, Math.Min(Order.MaxTarget, done)),

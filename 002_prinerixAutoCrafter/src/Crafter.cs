@@ -257,7 +257,7 @@ namespace prinerix.AutoCrafter
 				state.Stock[i] = stock;
 
 				OrderVerdict verdict = OrderRules.Evaluate(order, stock, per);
-				if (verdict != OrderVerdict.Continue)
+				if (verdict != OrderVerdict.Ready)
 				{
 					state.Orders[i] = verdict == OrderVerdict.CountComplete ? CraftStatus.CountComplete :
 						verdict == OrderVerdict.CapReached ? CraftStatus.CapReached :

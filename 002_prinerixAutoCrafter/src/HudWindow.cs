@@ -725,9 +725,9 @@ namespace prinerix.AutoCrafter
             }
 
             bool fermented = FermentIndex.TryGetByShared(row.Shared, out FermentIndex.Conversion conversion);
-            // Recipes that ferment default to Stock mode, the others to Always, with 10 as the
+            // Recipes that ferment default to Stock mode, the others to Endless, with 10 as the
             // starting amount. A null result means the order limit was reached.
-            if (OrderRules.AddOrder(job, row.Prefab, fermented ? OrderMode.Stock : OrderMode.Always, 10, true) == null)
+            if (OrderRules.AddOrder(job, row.Prefab, fermented ? OrderMode.Stock : OrderMode.Endless, 10, true) == null)
             {
                 Say(Text.ListFull);
                 return;

@@ -93,7 +93,7 @@ namespace prinerix.AutoCrafter
 
         internal static OrderMode NextMode(OrderMode mode)
         {
-            // Count to Stock to Limit and back to Count.
+            // Count to Stock to Endless and back to Count.
             return (OrderMode)(((int)mode + 1) % 3);
         }
 
