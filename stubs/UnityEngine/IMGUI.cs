@@ -1,5 +1,5 @@
-// Stand-in for Unity's immediate-mode GUI and its assets. There is no renderer: one Repaint pass a
-// frame records every control drawn with its text and its rectangle on screen (after groups,
+// Stand-in for Unity's immediate-mode GUI and its assets. There is no renderer: the Repaint pass of
+// each frame records every control drawn with its text and its rectangle on screen (after groups,
 // scroll views and GUI.matrix), so the host can read the screen, click a control and type into
 // the focused text field. Textures, sprites and fonts hold no pixels.
 using System;
@@ -7,12 +7,12 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum EventType { Repaint }
+    public enum EventType { MouseUp, KeyDown, Repaint }
 
     public sealed class Event
     {
         public static Event current { get; } = new Event();
-        public EventType type => EventType.Repaint;
+        public EventType type { get; internal set; } = EventType.Repaint;
     }
 
     public sealed class ExitGUIException : Exception { }
@@ -175,8 +175,11 @@ namespace UnityEngine
         // The host's typing, taken by the focused text field next pass.
         public static void Type(string text) => s_typed = text;
 
-        internal static void BeginPass()
+        internal static EventType? PendingInput => s_click != null ? EventType.MouseUp : s_typed != null ? EventType.KeyDown : (EventType?)null;
+
+        internal static void BeginPass(EventType type)
         {
+            Event.current.type = type;
             s_pass = new List<Control>();
             s_origin = Vector2.zero;
             Origins.Clear();
@@ -184,7 +187,7 @@ namespace UnityEngine
 
         internal static void EndPass()
         {
-            Drawn = s_pass;
+            if (Event.current.type == EventType.Repaint) Drawn = s_pass;
             s_click = null;
             s_typed = null;
         }

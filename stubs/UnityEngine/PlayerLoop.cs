@@ -1,5 +1,6 @@
 // Stand-in for Unity's frame loop, clock, keyboard and screen: ten frames a second of game time,
-// each sending Update and then one OnGUI (Repaint) pass to the enabled behaviours.
+// each sending Update and then one OnGUI Repaint pass (after an input pass when the host clicked
+// or typed) to the enabled behaviours.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -20,13 +21,21 @@ namespace UnityEngine
             Time.time = Time.frameCount * FrameSeconds;
             Time.unscaledTime = Time.time;
             foreach (MonoBehaviour mb in Running()) Send(mb, "Update");
-            GUI.BeginPass();
+            // A click or typing is an event of its own, handled in a pass before the Repaint, so
+            // the Repaint already shows what it changed.
+            if (GUI.PendingInput is EventType input) GuiPass(input);
+            GuiPass(EventType.Repaint);
+            Input.EndFrame();
+        }
+
+        private static void GuiPass(EventType type)
+        {
+            GUI.BeginPass(type);
             try
             {
                 foreach (MonoBehaviour mb in Running()) Send(mb, "OnGUI");
             }
             finally { GUI.EndPass(); }
-            Input.EndFrame();
         }
 
         private static List<MonoBehaviour> Running()
