@@ -189,7 +189,7 @@ namespace Example
                     GUI.Type(rest);
                     break;
                 case "open":
-                    InventoryGui.instance.Show(Find(w[1]).GetComponent<Container>());
+                    InventoryGui.instance.Show(Find(w[1]).GetComponent<Container>() ?? throw new ArgumentException("not a container"));
                     break;
                 case "close":
                     InventoryGui.instance.Hide();
