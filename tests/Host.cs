@@ -23,6 +23,13 @@ player Ann 0 0
 station wb $piece_workbench 2 0
 ";
 
+        // What each show printed, in order.
+        internal static string[] Shows(string session)
+        {
+            string[] parts = Run(session).Split("--- show ---\n");
+            return parts[1..];
+        }
+
         internal static string Run(string session)
         {
             var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Example.dll"))
