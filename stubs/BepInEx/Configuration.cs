@@ -16,7 +16,6 @@ namespace BepInEx.Configuration
 
         public ConfigEntry<T> Bind<T>(string section, string key, T defaultValue, ConfigDescription configDescription = null)
         {
-            if (m_entries.TryGetValue((section, key), out ConfigEntryBase bound)) return (ConfigEntry<T>)bound;
             var entry = new ConfigEntry<T>(defaultValue, configDescription);
             m_entries[(section, key)] = entry;
             return entry;

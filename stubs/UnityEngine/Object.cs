@@ -102,8 +102,6 @@ namespace UnityEngine
 
         public Transform transform { get; }
         public int layer { get; set; }
-        public GameObject gameObject => this;
-        public bool activeSelf => m_active;
         public bool activeInHierarchy => m_active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         // An inactive object (a prefab) holds components that are not awake; they wake when it is
