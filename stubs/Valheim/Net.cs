@@ -1,6 +1,6 @@
-// Stand-in for the game's network layer: one ZDO per networked object holding one value per key
-// (setting a key under another type replaces its value), an owner peer, and the game clock. The
-// local peer is the local player's.
+// Stand-in for the game's network layer: one ZDO per networked object holding one value per key and
+// type (a value set under one type is read only under that type), an owner peer, and the game clock.
+// The local peer is the local player's.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -44,7 +44,7 @@ public class ZDO
 {
     public ZDOID m_uid;
     private long m_owner;
-    private readonly Dictionary<int, object> m_values = new Dictionary<int, object>();
+    private readonly Dictionary<(int, Type), object> m_values = new Dictionary<(int, Type), object>();
 
     public ZDO(ZDOID uid, long owner)
     {
@@ -56,18 +56,18 @@ public class ZDO
     public void SetOwner(long uid) => m_owner = uid;
 
     public void Set(string name, string value) => Set(name.GetStableHashCode(), value);
-    public void Set(int hash, string value) => m_values[hash] = value;
-    public void Set(int hash, int value) => m_values[hash] = value;
-    public void Set(int hash, long value) => m_values[hash] = value;
-    public void Set(int hash, bool value) => m_values[hash] = value;
+    public void Set(int hash, string value) => m_values[(hash, typeof(string))] = value;
+    public void Set(int hash, int value) => m_values[(hash, typeof(int))] = value;
+    public void Set(int hash, long value) => m_values[(hash, typeof(long))] = value;
+    public void Set(int hash, bool value) => m_values[(hash, typeof(bool))] = value;
 
     public string GetString(string name, string defaultValue = "") => GetString(name.GetStableHashCode(), defaultValue);
     public string GetString(int hash, string defaultValue = "") => Get(hash, defaultValue);
     public int GetInt(int hash, int defaultValue = 0) => Get(hash, defaultValue);
     public long GetLong(int hash, long defaultValue = 0) => Get(hash, defaultValue);
 
-    // A value stored under another type reads as the default.
-    private T Get<T>(int hash, T defaultValue) => m_values.TryGetValue(hash, out object value) && value is T typed ? typed : defaultValue;
+    // Each type keeps its own value under a key; one never set under this type reads as the default.
+    private T Get<T>(int hash, T defaultValue) => m_values.TryGetValue((hash, typeof(T)), out object value) ? (T)value : defaultValue;
 }
 
 public class ZNetView : MonoBehaviour
