@@ -96,8 +96,8 @@ internal static class GameAccess
         // Without a valid network view there is no ZDO to write, so the barrel is left unchanged.
         if (view == null || !view.IsValid()) return false;
         ZDO zdo = view.GetZDO();
-        zdo.Set(ZDOVars.s_content, 0);
-        zdo.Set(ZDOVars.s_startTime, 0);
+        zdo.Set(ZDOVars.s_content, string.Empty);
+        zdo.Set(ZDOVars.s_startTime, 0L);
         zdo.Set(ZDOVars.s_cheatedQueued, false);
         return true;
     }
