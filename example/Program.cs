@@ -183,7 +183,10 @@ namespace Example
                     Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true));
                     break;
                 case "click":
-                    Click(w);
+                    GUI.Click(Control(w, w.Length).Rect.center);
+                    break;
+                case "wheel":
+                    GUI.Wheel(Control(w, w.Length - 1).Rect.center, Int(w[w.Length - 1]));
                     break;
                 case "type":
                     GUI.Type(rest);
@@ -281,16 +284,14 @@ namespace Example
 
         private static string Plain(string text) => Regex.Replace(text, @"\s+", " ").Trim();
 
-        // A click on the n-th control last drawn with that text; a trailing plain number is n.
-        private static void Click(string[] w)
+        // The n-th control last drawn with the text in the words before end; a trailing plain number is n.
+        private static GUI.Control Control(string[] w, int end)
         {
             int n = 1;
-            int end = w.Length;
-            if (w.Length > 2 && w[w.Length - 1].All(char.IsDigit)) n = Int(w[--end]);
+            if (end > 2 && w[end - 1].All(char.IsDigit)) n = Int(w[--end]);
             string text = string.Join(" ", w.Skip(1).Take(end - 1));
-            GUI.Control control = GUI.Drawn.Where(c => Plain(c.Text) == text).Skip(n - 1).FirstOrDefault()
+            return GUI.Drawn.Where(c => Plain(c.Text) == text).Skip(n - 1).FirstOrDefault()
                 ?? throw new ArgumentException("nothing drawn with that text");
-            GUI.Click(control.Rect.center);
         }
 
         // What is on screen (rich-text tags rendered away) and what the containers hold.

@@ -51,7 +51,8 @@ namespace Tests
         public void AStationTakesNoMoreThanEightOrders()
         {
             var session = new StringBuilder(Host.World);
-            for (int i = 1; i <= 9; i++)
+            // Fifteen recipes, so the picker still holds seven when Done is clicked.
+            for (int i = 1; i <= 15; i++)
                 session.Append($"item Tool{i} $item_tool{i} 1\nname $item_tool{i} Tool{i}\nrecipe Tool{i} $piece_workbench 1 Wood:1\nlearn Tool{i}\n");
             session.Append("look wb\nkey H\nclick + Add recipe\n");
             for (int i = 1; i <= 8; i++) session.Append($"click Tool{i}\n");
@@ -64,9 +65,16 @@ namespace Tests
         [Fact]
         public void OrderEditsAreSavedOnTheStation()
         {
-            string[] shows = Host.Shows(Host.World + AddClub + "click No limit\nclick +10\nclick +1\nclick -10 2\nclick +10 2\n"
-                                        + "click Make missing: YES\nclick Pause\nclick Ferment: NO\nclick X\nplayer Bob 0 0\nlook wb\nkey H\nshow\n"
-                                        + "click -10\nclick -10\nclick -1\nclick Amount\nshow\nclick X 2\nshow\n");
+            // Club is the sixth order, reached by turning the wheel over the list; the three orders
+            // above it show only their Keep in chests buttons.
+            var session = new StringBuilder(Host.World);
+            for (int i = 1; i <= 5; i++)
+                session.Append($"item Tool{i} $item_tool{i} 1\nname $item_tool{i} Tool{i}\nrecipe Tool{i} $piece_workbench 1 Wood:1\nlearn Tool{i}\n");
+            session.Append("learn Club\nlook wb\nkey H\nclick + Add recipe\nclick Tool1\nclick Tool2\nclick Tool3\nclick Tool4\nclick Tool5\n"
+                           + "click Club\nclick Done\nwheel Tool1 20\nclick No limit 4\nclick +10 4\nclick +1 4\nclick -10 5\nclick +10 5\n"
+                           + "click Make missing: YES 4\nclick Pause 4\nclick Ferment: NO\nclick X\nplayer Bob 0 0\nlook wb\nkey H\nwheel Tool1 20\nshow\n"
+                           + "click -10 4\nclick -10 4\nclick -1 4\nclick Amount\nshow\nclick X 5\nshow\n");
+            string[] shows = Host.Shows(session.ToString());
             // Bob's game reads what Ann's edits saved on the station.
             Assert.Contains("hud Button: Amount\n", shows[0]);
             Assert.Contains("hud Label: 21\n", shows[0]);
@@ -76,7 +84,8 @@ namespace Tests
             Assert.Contains("hud Button: Ferment: YES\n", shows[0]);
             Assert.Contains("hud Label: 1\n", shows[1]);
             Assert.Contains("hud Button: Up to max\n", shows[1]);
-            Assert.Contains("hud Label: This station has no orders. Use \"Add recipe\" to make it craft on its own.\n", shows[2]);
+            Assert.Contains("hud Label: Club\n", shows[1]);
+            Assert.DoesNotContain("hud Label: Club\n", shows[2]);
         }
 
         [Fact]

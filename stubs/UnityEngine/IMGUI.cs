@@ -1,13 +1,14 @@
 // Stand-in for Unity's immediate-mode GUI and its assets. There is no renderer: the Repaint pass of
 // each frame records every control drawn with its text and its rectangle on screen (after groups,
-// scroll views and GUI.matrix), so the host can read the screen, click a control and type into
-// the focused text field. Textures, sprites and fonts hold no pixels.
+// scroll views and GUI.matrix, clipped to the scroll views that hold it), so the host can read the
+// screen, click a control, turn the mouse wheel over a scroll view and type into the focused text
+// field. Textures, sprites and fonts hold no pixels.
 using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum EventType { MouseUp, KeyDown, Repaint }
+    public enum EventType { MouseUp, KeyDown, ScrollWheel, Repaint }
 
     public sealed class Event
     {
@@ -146,10 +147,17 @@ namespace UnityEngine
             public Rect Rect;
         }
 
+        // How far one notch of the mouse wheel scrolls a scroll view.
+        private const float WheelStep = 40f;
+
         private static readonly Stack<Vector2> Origins = new Stack<Vector2>();
+        private static readonly Stack<Rect?> Clips = new Stack<Rect?>();
         private static List<Control> s_pass = new List<Control>();
         private static Vector2 s_origin;
+        private static Rect? s_clip;
         private static Vector2? s_click;
+        private static Vector2? s_wheelAt;
+        private static int s_wheelNotches;
         private static string s_typed;
         private static string s_nextName;
         private static string s_focused = string.Empty;
@@ -175,14 +183,25 @@ namespace UnityEngine
         // The host's typing, taken by the focused text field next pass.
         public static void Type(string text) => s_typed = text;
 
-        internal static EventType? PendingInput => s_click != null ? EventType.MouseUp : s_typed != null ? EventType.KeyDown : (EventType?)null;
+        // The host's mouse wheel turned at a point on screen, taken by the first scroll view there next
+        // pass; a positive number of notches scrolls down.
+        public static void Wheel(Vector2 screenPoint, int notches)
+        {
+            s_wheelAt = screenPoint;
+            s_wheelNotches = notches;
+        }
+
+        internal static EventType? PendingInput =>
+            s_click != null ? EventType.MouseUp : s_typed != null ? EventType.KeyDown : s_wheelAt != null ? EventType.ScrollWheel : (EventType?)null;
 
         internal static void BeginPass(EventType type)
         {
             Event.current.type = type;
             s_pass = new List<Control>();
             s_origin = Vector2.zero;
+            s_clip = null;
             Origins.Clear();
+            Clips.Clear();
         }
 
         internal static void EndPass()
@@ -190,26 +209,34 @@ namespace UnityEngine
             if (Event.current.type == EventType.Repaint) Drawn = s_pass;
             s_click = null;
             s_typed = null;
+            s_wheelAt = null;
         }
 
-        private static Control Record(string kind, Rect rect, string text)
+        // The rectangle on screen, cut to the scroll views that hold it; null when nothing of it is inside.
+        private static Rect? OnScreen(Rect rect)
         {
             Vector2 a = matrix.MultiplyPoint(new Vector2(s_origin.x + rect.x, s_origin.y + rect.y));
             Vector2 b = matrix.MultiplyPoint(new Vector2(s_origin.x + rect.xMax, s_origin.y + rect.yMax));
-            var control = new Control
-            {
-                Kind = kind,
-                Text = text ?? string.Empty,
-                Rect = new Rect(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Abs(b.x - a.x), Math.Abs(b.y - a.y)),
-            };
-            s_pass.Add(control);
+            var screen = new Rect(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Abs(b.x - a.x), Math.Abs(b.y - a.y));
+            if (!(s_clip is Rect clip)) return screen;
+            float x = Math.Max(screen.x, clip.x), y = Math.Max(screen.y, clip.y);
+            float xMax = Math.Min(screen.xMax, clip.xMax), yMax = Math.Min(screen.yMax, clip.yMax);
+            return xMax > x && yMax > y ? new Rect(x, y, xMax - x, yMax - y) : (Rect?)null;
+        }
+
+        // A control with no part inside its scroll views is not recorded, and null is returned.
+        private static Control Record(string kind, Rect rect, string text)
+        {
             s_nextName = null;
+            if (!(OnScreen(rect) is Rect screen)) return null;
+            var control = new Control { Kind = kind, Text = text ?? string.Empty, Rect = screen };
+            s_pass.Add(control);
             return control;
         }
 
         private static bool Hit(Control control)
         {
-            if (s_click is Vector2 point && control.Rect.Contains(point))
+            if (s_click is Vector2 point && control != null && control.Rect.Contains(point))
             {
                 s_click = null;
                 return true;
@@ -231,7 +258,7 @@ namespace UnityEngine
             {
                 text += s_typed;
                 if (text.Length > maxLength) text = text.Substring(0, maxLength);
-                control.Text = text;
+                if (control != null) control.Text = text;
                 s_typed = null;
             }
             return text;
@@ -249,14 +276,27 @@ namespace UnityEngine
 
         public static void EndGroup() => s_origin = Origins.Pop();
 
+        // The wheel turned over the view scrolls it, within its content.
         public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
         {
+            Rect? view = OnScreen(position);
+            if (s_wheelAt is Vector2 point && view is Rect area && area.Contains(point))
+            {
+                scrollPosition.y = Math.Clamp(scrollPosition.y + s_wheelNotches * WheelStep, 0f, Math.Max(0f, viewRect.height - position.height));
+                s_wheelAt = null;
+            }
             Origins.Push(s_origin);
+            Clips.Push(s_clip);
             s_origin = new Vector2(s_origin.x + position.x - scrollPosition.x, s_origin.y + position.y - scrollPosition.y);
+            s_clip = view ?? new Rect(0f, 0f, 0f, 0f);
             return scrollPosition;
         }
 
-        public static void EndScrollView() => EndGroup();
+        public static void EndScrollView()
+        {
+            EndGroup();
+            s_clip = Clips.Pop();
+        }
 
         public static void DrawTexture(Rect position, Texture image) { }
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode) { }

@@ -1,6 +1,6 @@
 // Stand-in for Unity's frame loop, clock, keyboard and screen: ten frames a second of game time,
-// each sending Update and then one OnGUI Repaint pass (after an input pass when the host clicked
-// or typed) to the enabled behaviours.
+// each sending Update and then one OnGUI Repaint pass (after an input pass when the host clicked,
+// typed or turned the mouse wheel) to the enabled behaviours.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -21,7 +21,7 @@ namespace UnityEngine
             Time.time = Time.frameCount * FrameSeconds;
             Time.unscaledTime = Time.time;
             foreach (MonoBehaviour mb in Running()) Send(mb, "Update");
-            // A click or typing is an event of its own, handled in a pass before the Repaint, so
+            // A click, typing or a turn of the wheel is an event of its own, handled in a pass before the Repaint, so
             // the Repaint already shows what it changed.
             if (GUI.PendingInput is EventType input) GuiPass(input);
             GuiPass(EventType.Repaint);
