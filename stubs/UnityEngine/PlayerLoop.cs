@@ -21,8 +21,8 @@ namespace UnityEngine
             Time.time = Time.frameCount * FrameSeconds;
             Time.unscaledTime = Time.time;
             foreach (MonoBehaviour mb in Running()) Send(mb, "Update");
-            // A click, typing or a turn of the wheel is an event of its own, handled in a pass before the Repaint, so
-            // the Repaint already shows what it changed.
+            // A click, typing or a turn of the wheel is an event of its own, handled in a pass before
+            // the Repaint, so the Repaint already shows what it changed.
             if (GUI.PendingInput is EventType input) GuiPass(input);
             GuiPass(EventType.Repaint);
             Input.EndFrame();
