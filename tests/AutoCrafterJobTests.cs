@@ -9,6 +9,15 @@ namespace Tests
         // Opens the HUD on the workbench and adds a Club order (No limit).
         private const string AddClub = "learn Club\nlook wb\nkey H\nclick + Add recipe\nclick Club\nclick Done\n";
 
+        // The world with known recipes Tool1 to Tool{count}, one wood each, made at the workbench.
+        private static StringBuilder WorldWithTools(int count)
+        {
+            var session = new StringBuilder(Host.World);
+            for (int i = 1; i <= count; i++)
+                session.Append($"item Tool{i} $item_tool{i} 1\nname $item_tool{i} Tool{i}\nrecipe Tool{i} $piece_workbench 1 Wood:1\nlearn Tool{i}\n");
+            return session;
+        }
+
         [Fact]
         public void HoverLineTellsTheKeyAndTheOrders()
         {
@@ -50,10 +59,8 @@ namespace Tests
         [Fact]
         public void AStationTakesNoMoreThanEightOrders()
         {
-            var session = new StringBuilder(Host.World);
             // Fifteen recipes, so the picker still holds seven when Done is clicked.
-            for (int i = 1; i <= 15; i++)
-                session.Append($"item Tool{i} $item_tool{i} 1\nname $item_tool{i} Tool{i}\nrecipe Tool{i} $piece_workbench 1 Wood:1\nlearn Tool{i}\n");
+            StringBuilder session = WorldWithTools(15);
             session.Append("look wb\nkey H\nclick + Add recipe\n");
             for (int i = 1; i <= 8; i++) session.Append($"click Tool{i}\n");
             session.Append("click Done\nclick + Add recipe\nshow\n");
@@ -67,9 +74,7 @@ namespace Tests
         {
             // Club is the sixth order, reached by turning the wheel over the list; the three orders
             // above it show only their Keep in chests buttons.
-            var session = new StringBuilder(Host.World);
-            for (int i = 1; i <= 5; i++)
-                session.Append($"item Tool{i} $item_tool{i} 1\nname $item_tool{i} Tool{i}\nrecipe Tool{i} $piece_workbench 1 Wood:1\nlearn Tool{i}\n");
+            StringBuilder session = WorldWithTools(5);
             session.Append("learn Club\nlook wb\nkey H\nclick + Add recipe\nclick Tool1\nclick Tool2\nclick Tool3\nclick Tool4\nclick Tool5\n"
                            + "click Club\nclick Done\nwheel Tool1 20\nclick No limit 4\nclick +10 4\nclick +1 4\nclick -10 5\nclick +10 5\n"
                            + "click Make missing: YES 4\nclick Pause 4\nclick Ferment: NO\nclick X\nplayer Bob 0 0\nlook wb\nkey H\nwheel Tool1 20\nshow\n"
