@@ -201,6 +201,15 @@ namespace Tests
         }
 
         [Fact]
+        public void PanelCountsAnOrderThatWaitsItsTurnAsWaiting()
+        {
+            string[] shows = Host.Shows(WorldWithTools(1) + "chest c1 0 2 Wood:50\nlearn Club\nlook wb\nkey H\nclick + Add recipe\nclick Club\n"
+                                        + "click Tool1\nclick Done\nwait 2.5\nshow\nclick PANEL\nwait 1\nshow\n");
+            Assert.Contains("hud Label: Tool1\nhud Label: Waiting\n", shows[0]);
+            Assert.Contains("hud Label: 2 orders, 1 crafting, 1 waiting\n", shows[1]);
+        }
+
+        [Fact]
         public void AnotherPlayerFollowsTheRunnerThenTakesTheStationOver()
         {
             string output = Host.Run(Host.World + "chest c1 0 2 Wood:50\n" + AddClub + "click X\nwait 3\nconfig Sharing RequireKnownRecipes true\n"

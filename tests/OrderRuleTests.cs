@@ -112,8 +112,8 @@ namespace Tests
             CraftStatus[] statuses = { CraftStatus.Idle, CraftStatus.Working, CraftStatus.CapReached, CraftStatus.Disabled, CraftStatus.Paused, CraftStatus.NoRoom };
             statuses.CopyTo(state.Orders, 0);
             StationSummary summary = Crafter.Summarize(job, state);
-            Assert.Equal((6, 2, 1, 1, 2), (summary.Orders, summary.Working, summary.Waiting, summary.Finished, summary.Paused));
-            Assert.Equal(6, Crafter.Summarize(job, null).Working);
+            Assert.Equal((6, 1, 2, 1, 2), (summary.Orders, summary.Working, summary.Waiting, summary.Finished, summary.Paused));
+            Assert.Equal(6, Crafter.Summarize(job, null).Waiting);
         }
     }
 }

@@ -77,7 +77,6 @@ namespace prinerix.AutoCrafter
 			{
 				switch (state == null ? CraftStatus.Idle : state.Orders[i])
 				{
-					case CraftStatus.Idle:
 					case CraftStatus.Working:
 						result.Working++;
 						break;
@@ -90,6 +89,8 @@ namespace prinerix.AutoCrafter
 					case CraftStatus.Disabled:
 						result.Paused++;
 						break;
+					// An Idle order is ready but waits its turn, as its order line says.
+					case CraftStatus.Idle:
 					default:
 						result.Waiting++;
 						break;
