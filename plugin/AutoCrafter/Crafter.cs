@@ -18,9 +18,6 @@ namespace prinerix.AutoCrafter
 		/// <summary>Seconds a runner may go without a usable chest before another player may reclaim the station.</summary>
 		private const double UselessGrace = 15d;
 
-		private const int FermenterEmpty = 0;
-		private const int FermenterDone = 3;
-
 		/// <summary>Kept per station between ticks; the key is the station's instance id.</summary>
 		private static readonly Dictionary<int, StationState> States = new Dictionary<int, StationState>();
 
@@ -562,7 +559,7 @@ namespace prinerix.AutoCrafter
 				NeedsOf,
 				HaveOf,
 				allowSub ? (Func<string, string>)RecipeFor : NoRecipe,
-				3);
+				Planner.MaxDepth);
 			return found == null || !Picks.TryGetValue(found, out Pick pick) ? null : pick;
 		}
 
@@ -709,9 +706,9 @@ namespace prinerix.AutoCrafter
 				// Only empty and finished barrels are handled. Barrels in any other state are left
 				// alone.
 				int status = GameAccess.StatusOf(barrel);
-				if (status == FermenterDone)
+				if (status == GameAccess.BarrelReady)
 					Tap(barrel, view);
-				else if (status == FermenterEmpty)
+				else if (status == GameAccess.BarrelEmpty)
 					Fill(barrel, view);
 			}
 		}

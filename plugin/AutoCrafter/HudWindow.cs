@@ -404,7 +404,7 @@ namespace prinerix.AutoCrafter
 
             // The limit is eight orders. At the limit the button is only dimmed, so a click still
             // shows a message saying why nothing was added.
-            bool atMax = count >= 8;
+            bool atMax = count >= StationJob.MaxOrders;
             Color guard = GUI.color;
             if (atMax)
             {

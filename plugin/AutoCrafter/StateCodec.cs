@@ -79,8 +79,8 @@ namespace prinerix.AutoCrafter
                 Barrels = barrels
             };
 
-            // At most 8 orders are read; a malformed order still takes its slot.
-            for (var i = 5; i < parts.Length && state.Orders.Count < 8; i++)
+            // At most MaxOrders orders are read; a malformed order still takes its slot.
+            for (var i = 5; i < parts.Length && state.Orders.Count < StationJob.MaxOrders; i++)
             {
                 var fields = parts[i].Split(',');
                 // The order is kept as an all-zero report (status Idle, detail null) so later

@@ -13,13 +13,13 @@ internal sealed class StationState
 	internal int Barrels;
 
 	// --- one slot per order ---
-	internal readonly CraftStatus[] Orders = new CraftStatus[8];
+	internal readonly CraftStatus[] Orders = new CraftStatus[StationJob.MaxOrders];
 	/// <summary>
 	/// All per-order arrays share one index, and there are eight slots, one per possible order.
 	/// </summary>
-	internal readonly int[] Stock = new int[8];
-	internal readonly string[] Detail = new string[8];
-	internal readonly bool[] Making = new bool[8];
+	internal readonly int[] Stock = new int[StationJob.MaxOrders];
+	internal readonly string[] Detail = new string[StationJob.MaxOrders];
+	internal readonly bool[] Making = new bool[StationJob.MaxOrders];
 
 	// --- host's own, and the publish cache that reads it ---
 	internal bool Remote;

@@ -8,7 +8,7 @@ using UnityEngine;
 namespace prinerix.CraftFromChestOptimized
 {
     [BepInPlugin(PluginGuid, PluginName, PluginVersion)]
-    [BepInIncompatibility("com.sampleauthor.valheim.craftfromchests")]
+    [BepInIncompatibility(OriginalGuid)]
     public class Plugin : BaseUnityPlugin
     {
         public const string PluginGuid = "com.prinerix.craftfromchestoptimized";
