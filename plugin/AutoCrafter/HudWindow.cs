@@ -213,7 +213,7 @@ namespace prinerix.AutoCrafter
             HudStyle.Frame(new Rect(0f, 0f, width, height));
             HudStyle.DrawTitle(new Rect(70f, 18f, width - 140f, 50f), Text.HudTitle);
             HudStyle.Divider(60f, width - 60f, 74f);
-            if (GUI.Button(new Rect(width - UnlinkWidth, 24f, 38f, 34f), "X", HudStyle.Button))
+            if (GUI.Button(new Rect(width - 66f, 24f, 38f, 34f), "X", HudStyle.Button))
             {
                 Hud.Close();
             }
@@ -389,7 +389,7 @@ namespace prinerix.AutoCrafter
             int count = job != null ? job.Orders.Count : 0;
             // The order list starts below the header and info line and stops 48 units short of the
             // bottom, leaving space for the add button.
-            Rect area = new Rect(0f, UnlinkWidth, width, height - UnlinkWidth - 48f);
+            Rect area = new Rect(0f, 66f, width, height - 66f - 48f);
             if (count == 0)
             {
                 HudStyle.Shadowed(new Rect(area.x + 2f, area.y, area.width, 40f), Text.NoOrders, HudStyle.Wrap);
@@ -818,9 +818,8 @@ namespace prinerix.AutoCrafter
                 return;
             }
 
-            // The list begins below the enable and disable buttons, using the 44-unit
-            // ContentBottom value as its top offset.
-            VirtualRows(new Rect(0f, ContentBottom, width, height - ContentBottom), ref _scrollPanel, _panel.Count, PanelRowHeight, delegate (int index, Rect rect)
+            // The list begins 44 units down, below the enable and disable buttons.
+            VirtualRows(new Rect(0f, 44f, width, height - 44f), ref _scrollPanel, _panel.Count, PanelRowHeight, delegate (int index, Rect rect)
             {
                 DrawPanelRow(_panel[index], rect);
             });
@@ -876,7 +875,7 @@ namespace prinerix.AutoCrafter
             DrawLinkButtons(station, row.Job, link, withUnlink: false);
 
             float textWidth = link.x - 12f;
-            float left = rect.x + UnlinkWidth;
+            float left = rect.x + 66f;
             string title = Localization.instance.Localize(station.m_name) + "   " + Text.Distance(row.Distance);
             HudStyle.Shadowed(new Rect(left, rect.y + 4f, textWidth - left, 28f), title, HudStyle.Label);
             string detail = draws ? Text.Summary(Crafter.Summarize(row.Job, Crafter.StateOf(station))) : Text.NoJob;
