@@ -202,12 +202,12 @@ namespace prinerix.AutoCrafter
             if (Event.current.type != EventType.Repaint) return;
             var mid = (left + right) / 2f;
             var dark = new Color(0.1f, 0.055f, 0.03f, 1f);
-            var mid_ = new Color(0.72f, 0.53f, 0.29f, 1f);
+            var light = new Color(0.72f, 0.53f, 0.29f, 1f);
             // The rules stop 14 units either side of the middle, leaving a gap for the diamond.
             Fill(new Rect(left, y, mid - 14f - left, 3f), dark);
-            Fill(new Rect(left, y - 1f, mid - 14f - left, 1f), mid_);
+            Fill(new Rect(left, y - 1f, mid - 14f - left, 1f), light);
             Fill(new Rect(mid + 14f, y, right - mid - 14f, 3f), dark);
-            Fill(new Rect(mid + 14f, y - 1f, right - mid - 14f, 1f), mid_);
+            Fill(new Rect(mid + 14f, y - 1f, right - mid - 14f, 1f), light);
             // RotateAroundPivot changes GUI.matrix, so it is saved and put back or every later
             // control would be drawn turned by 45 degrees.
             var save = GUI.matrix;
@@ -215,7 +215,7 @@ namespace prinerix.AutoCrafter
             // A 10x10 dark square with an 8x8 light one inside, both turned 45 degrees, which
             // makes the diamond with a one-unit dark edge.
             Fill(new Rect(mid - 5f, y - 4f, 10f, 10f), dark);
-            Fill(new Rect(mid - 4f, y - 3f, 8f, 8f), mid_);
+            Fill(new Rect(mid - 4f, y - 3f, 8f, 8f), light);
             GUI.matrix = save;
         }
 

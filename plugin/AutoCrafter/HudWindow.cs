@@ -835,8 +835,7 @@ namespace prinerix.AutoCrafter
                 return;
             }
 
-            StationJob job;
-            bool draws = HasWork(row.Job);
+            bool hasWork = HasWork(row.Job);
             GUI.Box(rect, GUIContent.none, HudStyle.Slot);
             HudStyle.SlotIcon(new Rect(rect.x + 7f, rect.y + 6f, 50f, 50f), station.m_icon);
             float right = rect.xMax - 8f;
@@ -852,7 +851,7 @@ namespace prinerix.AutoCrafter
             }
 
             float cursor = edit.x - 6f;
-            if (draws)
+            if (hasWork)
             {
                 bool on = row.Job.Enabled;
                 Rect toggle = new Rect(cursor - 120f, rect.y + 14f, 120f, 34f);
@@ -860,7 +859,7 @@ namespace prinerix.AutoCrafter
                 {
                     // The job is copied to a local before queueing, so the deferred toggle acts on
                     // this row's job even if the list is rebuilt first.
-                    job = row.Job;
+                    StationJob job = row.Job;
                     _after.Add(delegate
                     {
                         job.Enabled = !job.Enabled;
@@ -878,7 +877,7 @@ namespace prinerix.AutoCrafter
             float left = rect.x + 66f;
             string title = Localization.instance.Localize(station.m_name) + "   " + Text.Distance(row.Distance);
             HudStyle.Shadowed(new Rect(left, rect.y + 4f, textWidth - left, 28f), title, HudStyle.Label);
-            string detail = draws ? Text.Summary(Crafter.Summarize(row.Job, Crafter.StateOf(station))) : Text.NoJob;
+            string detail = hasWork ? Text.Summary(Crafter.Summarize(row.Job, Crafter.StateOf(station))) : Text.NoJob;
             if (row.Job != null && row.Job.HasChest)
             {
                 float meters;

@@ -7,7 +7,7 @@ namespace prinerix.AutoCrafter
 {
     // What the runner tells the other players.
     //
-    // `S1;<runner>;<beat>;<chests>;<barrels>[;order]*`, order = `status,stock,hasDetail,detail`.
+    // `S1;<runner>;<beat>;<chests>;<barrels>[;order]*`, order = `status,stock,making,detail`.
     internal static class StateCodec
     {
         /// <summary>

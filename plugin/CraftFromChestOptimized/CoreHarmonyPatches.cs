@@ -178,9 +178,9 @@ namespace prinerix.CraftFromChestOptimized
             if (__result || !ChestScope.Active) return;
             // The bag's own count is already known to fall short, so only the chest stock is added
             // onto zero.
-            int ignored = 0;
-            ChestScope.AddChestCount(__instance, name, -1, ref ignored);
-            if (ignored > 0) __result = true;
+            int inChests = 0;
+            ChestScope.AddChestCount(__instance, name, -1, ref inChests);
+            if (inChests > 0) __result = true;
         }
     }
 
