@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests
 {
-    // AutoCrafter's jobs (shared/JOBS.md A2 to A12), each a session played by the example host.
+    // AutoCrafter's jobs, each a session played by the example host.
     public class AutoCrafterJobTests
     {
         // Opens the HUD on the workbench and adds a Club order (No limit).

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Tests
 {
-    // CraftFromChestOptimized's jobs (shared/JOBS.md C2 to C6), each a session played by the example host.
+    // CraftFromChestOptimized's jobs, each a session played by the example host.
     public class CraftFromChestJobTests
     {
         [Fact]
