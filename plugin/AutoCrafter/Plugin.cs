@@ -46,7 +46,7 @@ namespace prinerix.AutoCrafter
         internal static ConfigEntry<bool> ShowOnHover;
         internal static ConfigEntry<bool> RequireKnownRecipes;
 
-        private HarmonyLib.Harmony _harmony;
+        private Harmony _harmony;
         private float _nextPrune;
         private bool _tickReported;
         private const float PruneInterval = 30f;

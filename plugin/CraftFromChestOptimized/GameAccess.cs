@@ -1,8 +1,6 @@
 using System;
 using System.Reflection;
 using HarmonyLib;
-using TMPro;
-using UnityEngine;
 
 namespace prinerix.CraftFromChestOptimized
 {
