@@ -14,9 +14,6 @@ namespace prinerix.AutoCrafter
 		private const float TickInterval = 1f;
 		private const float PruneInterval = 30f;
 
-		/// <summary>Seconds a runner may go without a usable chest before another player may reclaim the station.</summary>
-		private const double UselessGrace = 15d;
-
 		/// <summary>Kept per station between ticks; the key is the station's instance id.</summary>
 		private static readonly Dictionary<int, StationState> States = new Dictionary<int, StationState>();
 
@@ -360,7 +357,7 @@ namespace prinerix.AutoCrafter
 				state.WatchSince = now;
 				// UselessSince keeps the time the runner first reported zero chests. Any report
 				// with chests clears it, so only an unbroken stretch without chests counts toward
-				// UselessGrace.
+				// the grace period.
 				if (shared.Chests == 0)
 				{
 					if (state.UselessSince < 0f)
@@ -374,7 +371,7 @@ namespace prinerix.AutoCrafter
 				double stuck = state.UselessSince < 0f ? 0 : now - state.UselessSince;
 				// A runner without chests is only reclaimed when this player can reach an unused
 				// chest there. Otherwise the two would just hand a useless station back and forth.
-				if (stuck >= UselessGrace && StateCodec.ShouldReclaim(shared, stuck, CanUseChestsAt(player, station)))
+				if (stuck >= StateCodec.UnreportedGraceSeconds && StateCodec.ShouldReclaim(shared, stuck, CanUseChestsAt(player, station)))
 				{
 					action = RunnerAction.Takeover;
 					reason = shared.Runner + " could use no chest there";

@@ -22,8 +22,8 @@ namespace prinerix.AutoCrafter
         internal const double UnreportedGraceSeconds = 15;
 
         /// <summary>
-        /// Twice the gap between unchanged writes, so 17 stays at three missed beats; with 10 and
-        /// 30, a beat is read as stale only after three beats in a row fail to arrive.
+        /// The gap between unchanged writes; with StaleSeconds at 30, a beat is read as stale only
+        /// after three beats in a row fail to arrive.
         /// </summary>
         internal const double BeatSeconds = 10;
         internal const double MinChangeSeconds = 3;

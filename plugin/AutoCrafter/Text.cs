@@ -163,7 +163,7 @@ namespace prinerix.AutoCrafter
         internal static string CapLabel(bool on) => on ? T("Sin pasarse: SÍ", "No overshoot: YES") : T("Sin pasarse: NO", "No overshoot: NO");
         internal static string CraftMissingLabel(bool on) => on ? T("Fabricar falta: SÍ", "Make missing: YES") : T("Fabricar falta: NO", "Make missing: NO");
 
-        // ----- stock reserve (per station) ----------------------------------
+        // ----- stock reserve (per order) ------------------------------------
 
         internal static string ReserveLabel => T("Dejar en cofres", "Keep in chests");
 
