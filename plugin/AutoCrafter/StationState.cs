@@ -6,7 +6,7 @@ namespace prinerix.AutoCrafter;
 /// </summary>
 internal sealed class StationState
 {
-	// --- host's own, never on the wire ---
+	// --- the runner's pace, and the chest and barrel counts it reports ---
 	internal float NextCraft;
 	internal string LastCrafted;
 	internal int Chests;
@@ -21,21 +21,21 @@ internal sealed class StationState
 	internal readonly string[] Detail = new string[StationJob.MaxOrders];
 	internal readonly bool[] Making = new bool[StationJob.MaxOrders];
 
-	// --- host's own, and the publish cache that reads it ---
+	// --- following another runner's report ---
 	internal bool Remote;
 	internal string Runner;
 
-	/// <summary>When the persisted beat was last seen to advance.</summary>
+	/// <summary>When this player began watching the runner; each fresh report starts it again.</summary>
 	internal float WatchSince = -1f;
 	/// <summary>
 	/// -1 means no beat seen yet, so the first reading always counts as an advance.
 	/// </summary>
 	internal long LastBeat = -1L;
 
-	/// <summary>When this peer first had orders it could do nothing about.</summary>
+	/// <summary>When the followed runner first reported no chests.</summary>
 	internal float UselessSince = -1f;
 
-	// --- publish cache ---
+	// --- when the followed beat last moved, and the publish cache ---
 	internal float BeatChangedAt;
 	/// <summary>
 	/// Starting far in the past makes the first publish due immediately.
